@@ -1,0 +1,25 @@
+using System;
+using System.Text.Json.Serialization;
+using MediaMTX.API.Client;
+
+namespace MediaMTX.API.Model
+{
+    /// <summary>
+    /// Defines RecordFormat
+    /// </summary>
+        #pragma warning disable CS8981 // The type name only contains lower-cased ascii characters. Such names may become reserved for the language. 
+
+    public enum RecordFormat
+
+    {
+        /// <summary>
+        /// Enum Fmp4 for value: fmp4
+        /// </summary>
+        Fmp4 = 1,
+
+        /// <summary>
+        /// Enum Mpegts for value: mpegts
+        /// </summary>
+        Mpegts = 2
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Text.Json.Serialization;
+using MediaMTX.API.Client;
+
+namespace MediaMTX.API.Model
+{
+    /// <summary>
+    /// Defines WebRTCSessionState
+    /// </summary>
+        #pragma warning disable CS8981 // The type name only contains lower-cased ascii characters. Such names may become reserved for the language. 
+
+    public enum WebRTCSessionState
+
+    {
+        /// <summary>
+        /// Enum Read for value: read
+        /// </summary>
+        Read = 1,
+
+        /// <summary>
+        /// Enum Publish for value: publish
+        /// </summary>
+        Publish = 2
+    }
+}

@@ -1,0 +1,10 @@
+global using System;
+global using System.Collections.Generic;
+global using System.Text.Json;
+global using System.Net;
+global using System.Text;
+global using System.Threading.Tasks;
+global using Microsoft.Extensions.Http;
+global using Microsoft.Extensions.Logging;
+global using System.Text.Json.Serialization;
+global using Microsoft.Extensions.Hosting;
