@@ -12,7 +12,7 @@ namespace MediaMTX.API.Api
     /// <summary>
     /// Represents a collection of functions to interact with the API endpoints
     /// </summary>
-    public sealed class RTMPApi : IRTMPApi
+    public sealed partial class RTMPApi : IRTMPApi
     {
         private System.Text.Json.JsonSerializerOptions _jsonSerializerOptions;
 

@@ -21,46 +21,6 @@ namespace MediaMTX.API.Api
     /// </summary>
     public partial class RTMPApi : IRTMPApi
     {
-        private JsonSerializerOptions _jsonSerializerOptions;
-
-        /// <summary>
-        /// The logger factory
-        /// </summary>
-        public ILoggerFactory LoggerFactory { get; }
-
-        /// <summary>
-        /// The logger
-        /// </summary>
-        public ILogger<RTMPApi> Logger { get; }
-
-        /// <summary>
-        /// A <see cref="HttpClient"/> instance
-        /// </summary>
-        public HttpClient HttpClient { get; }
-
-        /// <summary>
-        /// Provides the API events
-        /// </summary>
-        public RTMPApiEvents Events { get; }
-
-
-        /// <summary>
-        /// Initializes a new instance of the <see cref="RTMPApi"/> class using Dependency Injection.
-        /// </summary>
-        /// <param name="logger">An instance of <see cref="ILogger{RTMPApi}"/></param>
-        /// <param name="loggerFactory">An instance of <see cref="ILoggerFactory"/></param>
-        /// <param name="jsonSerializerOptionsProvider">Provides the instance of <see cref="JsonSerializerOptionsProvider"/></param>
-        /// <param name="httpClient">An instance of <see cref="HttpClient"/> used to send the request.</param>
-        /// <param name="rTMPApiEvents">Events and handlers for the API.</param>
-        public RTMPApi(ILogger<RTMPApi> logger, ILoggerFactory loggerFactory, HttpClient httpClient, JsonSerializerOptionsProvider jsonSerializerOptionsProvider, RTMPApiEvents rTMPApiEvents)
-        {
-            _jsonSerializerOptions = jsonSerializerOptionsProvider.Options;
-            LoggerFactory = loggerFactory;
-            Logger = LoggerFactory.CreateLogger<RTMPApi>();
-            HttpClient = httpClient;
-            Events = rTMPApiEvents;
-        }
-
         partial void FormatRtmpConnectionsGet(Option<int?> page, Option<int?> itemsPerPage);
 
         /// <summary>

@@ -144,7 +144,7 @@ namespace MediaMTX.API.Api
                     uriBuilderLocalVar.Path = "/v3/recordings/deletesegment";
 
                     var parseQueryStringLocalVar = HttpUtility.ParseQueryString(string.Empty);
-                    parseQueryStringLocalVar["recordingPath"] = ClientUtils.ParameterToString(recordingPath); // query parameter
+                    parseQueryStringLocalVar["path"] = ClientUtils.ParameterToString(recordingPath); // query parameter
                     parseQueryStringLocalVar["start"] = ClientUtils.ParameterToString(start); // query parameter
                     uriBuilderLocalVar.Query = parseQueryStringLocalVar.ToString();
 

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text;
-using OpenAPIDateConverter = MediaMTX.API.Client.OpenAPIDateConverter;
 
 namespace MediaMTX.API.Model
 {

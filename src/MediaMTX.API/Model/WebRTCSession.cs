@@ -9,8 +9,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System;
 using MediaMTX.API.Client;
-using FileParameter = MediaMTX.API.Client.FileParameter;
-using OpenAPIDateConverter = MediaMTX.API.Client.OpenAPIDateConverter;
 
 namespace MediaMTX.API.Model
 {

@@ -14,7 +14,7 @@ namespace MediaMTX.API.Model
     /// Defines PathReaderType
     /// </summary>
     
-    [TypeConverter(typeof(EnumConverter<PathReaderType>))]
+    [TypeConverter(typeof(EnumConverter))]
     
     public enum PathReaderType
     {        

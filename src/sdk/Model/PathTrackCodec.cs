@@ -12,111 +12,133 @@ namespace MediaMTX.API.Model
         /// <summary>
         /// Enum AV1ForValue for value: AV1
         /// </summary>
+        [JsonStringEnumMemberName("AV1")]
         AV1,
 
         /// <summary>
         /// Enum VP9ForValue for value: VP9
         /// </summary>
+        [JsonStringEnumMemberName("VP9")]
         VP9,
 
         /// <summary>
         /// Enum VP8ForValue for value: VP8
         /// </summary>
+        [JsonStringEnumMemberName("VP8")]
         VP8,
 
         /// <summary>
         /// Enum H265ForValue for value: H265
         /// </summary>
+        [JsonStringEnumMemberName("H265")]
         H265,
 
         /// <summary>
         /// Enum H264ForValue for value: H264
         /// </summary>
+        [JsonStringEnumMemberName("H264")]
         H264,
 
         /// <summary>
         /// Enum MPEG4VideoForValue for value: MPEG-4 Video
         /// </summary>
+        [JsonStringEnumMemberName("MPEG-4 Video")]
         MPEG4Video,
 
         /// <summary>
         /// Enum MPEG12VideoForValue for value: MPEG-1/2 Video
         /// </summary>
+        [JsonStringEnumMemberName("MPEG-1/2 Video")]
         MPEG12Video,
 
         /// <summary>
         /// Enum MJPEGForValue for value: M-JPEG
         /// </summary>
+        [JsonStringEnumMemberName("M-JPEG")]
         MJPEG,
 
         /// <summary>
         /// Enum OpusForValue for value: Opus
         /// </summary>
+        [JsonStringEnumMemberName("Opus")]
         Opus,
 
         /// <summary>
         /// Enum VorbisForValue for value: Vorbis
         /// </summary>
+        [JsonStringEnumMemberName("Vorbis")]
         Vorbis,
 
         /// <summary>
         /// Enum MPEG4AudioForValue for value: MPEG-4 Audio
         /// </summary>
+        [JsonStringEnumMemberName("MPEG-4 Audio")]
         MPEG4Audio,
 
         /// <summary>
         /// Enum MPEG4AudioLATMForValue for value: MPEG-4 Audio LATM
         /// </summary>
+        [JsonStringEnumMemberName("MPEG-4 Audio LATM")]
         MPEG4AudioLATM,
 
         /// <summary>
         /// Enum MPEG12AudioForValue for value: MPEG-1/2 Audio
         /// </summary>
+        [JsonStringEnumMemberName("MPEG-1/2 Audio")]
         MPEG12Audio,
 
         /// <summary>
         /// Enum AC3ForValue for value: AC3
         /// </summary>
+        [JsonStringEnumMemberName("AC3")]
         AC3,
 
         /// <summary>
         /// Enum SpeexForValue for value: Speex
         /// </summary>
+        [JsonStringEnumMemberName("Speex")]
         Speex,
 
         /// <summary>
         /// Enum G726ForValue for value: G726
         /// </summary>
+        [JsonStringEnumMemberName("G726")]
         G726,
 
         /// <summary>
         /// Enum G722ForValue for value: G722
         /// </summary>
+        [JsonStringEnumMemberName("G722")]
         G722,
 
         /// <summary>
         /// Enum G711ForValue for value: G711
         /// </summary>
+        [JsonStringEnumMemberName("G711")]
         G711,
 
         /// <summary>
         /// Enum LPCMForValue for value: LPCM
         /// </summary>
+        [JsonStringEnumMemberName("LPCM")]
         LPCM,
 
         /// <summary>
         /// Enum MPEGTSForValue for value: MPEG-TS
         /// </summary>
+        [JsonStringEnumMemberName("MPEG-TS")]
         MPEGTS,
 
         /// <summary>
         /// Enum KLVForValue for value: KLV
         /// </summary>
+        [JsonStringEnumMemberName("KLV")]
         KLV,
 
         /// <summary>
         /// Enum GenericForValue for value: Generic
         /// </summary>
+        [JsonStringEnumMemberName("Generic")]
         Generic
     }
 

@@ -1,6 +1,5 @@
 using System;
 using MediaMTX.API.Client;
-using Models = MediaMTX.API.Module.Models;
 
 namespace MediaMTX.API.Api
 {
