@@ -42,12 +42,15 @@ namespace MediaMTX.API.Client
         /// Formats a parameter for a path or a query string.
         /// </summary>
         /// <param name="obj">The parameter</param>
-        /// <param name="format">The format of a value that can be formatted</param>
+        /// <param name="format">The format of a date, such as "o"; other values ignore it</param>
         /// <returns>The parameter as a string</returns>
         public static string ParameterToString(object obj, string format = null)
         {
-            if (obj is IFormattable formattable)
-                return formattable.ToString(format, CultureInfo.InvariantCulture);
+            if (obj is DateTime dateTime)
+                return dateTime.ToString(format, CultureInfo.InvariantCulture);
+
+            if (obj is DateTimeOffset dateTimeOffset)
+                return dateTimeOffset.ToString(format, CultureInfo.InvariantCulture);
 
             return Convert.ToString(obj, CultureInfo.InvariantCulture);
         }
