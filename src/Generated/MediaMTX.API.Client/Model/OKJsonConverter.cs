@@ -143,7 +143,7 @@ namespace MediaMTX.API.Model
         /// <summary>
         /// Serializes a <see cref="OKStatus"/>
         /// </summary>
-        public override void Write(Utf8JsonWriter writer, OKStatus oKStatus, JsonSerializerOptions options) => writer.WriteStringValue(oKStatus.ToString());
+        public override void Write(Utf8JsonWriter writer, OKStatus oKStatus, JsonSerializerOptions options) => writer.WriteStringValue(OKStatusValueConverter.ToJsonValue(oKStatus));
     }
 
     /// <summary>
@@ -164,6 +164,12 @@ namespace MediaMTX.API.Model
         /// <summary>
         /// Serializes a <see cref="Nullable{OKStatus}"/>
         /// </summary>
-        public override void Write(Utf8JsonWriter writer, OKStatus? oKStatus, JsonSerializerOptions options) => writer.WriteStringValue(oKStatus?.ToString() ?? "null");
+        public override void Write(Utf8JsonWriter writer, OKStatus? oKStatus, JsonSerializerOptions options)
+        {
+            if (oKStatus.HasValue)
+                writer.WriteStringValue(OKStatusValueConverter.ToJsonValue(oKStatus.Value));
+            else
+                writer.WriteNullValue();
+        }
     }
 }
