@@ -144,7 +144,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, AuthMethod? authMethod, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(authMethod.HasValue ? AuthMethodValueConverter.ToJsonValue(authMethod.Value) : "null");
+            if (authMethod.HasValue)
+                writer.WriteStringValue(AuthMethodValueConverter.ToJsonValue(authMethod.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }
