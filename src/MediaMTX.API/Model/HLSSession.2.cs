@@ -34,7 +34,7 @@ namespace MediaMTX.API.Model
             Option<string> created = default;
             Option<Guid?> id = default;
             Option<bool?> isCDN = default;
-            Option<int?> outboundBytes = default;
+            Option<long?> outboundBytes = default;
             Option<string> path = default;
             Option<string> query = default;
             Option<string> remoteAddr = default;
@@ -68,7 +68,7 @@ namespace MediaMTX.API.Model
                             break;
                         case "outboundBytes":
                             if (utf8JsonReader.TokenType != JsonTokenType.Null)
-                                outboundBytes = new Option<int?>(utf8JsonReader.GetInt32());
+                                outboundBytes = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "path":
                             path = new Option<string>(utf8JsonReader.GetString());

@@ -31,7 +31,7 @@ namespace MediaMTX.API.Model
         /// <param name="remoteAddr">IP address of the client.</param>
         /// <param name="user">User.</param>
         [JsonConstructor]
-        public HLSSession(Option<string> created = default, Option<Guid?> id = default, Option<bool?> isCDN = default, Option<int?> outboundBytes = default, Option<string> path = default, Option<string?> query = default, Option<string?> remoteAddr = default, Option<string> user = default)
+        public HLSSession(Option<string> created = default, Option<Guid?> id = default, Option<bool?> isCDN = default, Option<long?> outboundBytes = default, Option<string> path = default, Option<string?> query = default, Option<string?> remoteAddr = default, Option<string> user = default)
         {
             CreatedOption = created;
             IdOption = id;
@@ -90,14 +90,14 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> OutboundBytesOption { get; private set; }
+        public Option<long?> OutboundBytesOption { get; private set; }
 
         /// <summary>
         /// Outbound bytes
         /// </summary>
         /// <value>Outbound bytes</value>
         [JsonPropertyName("outboundBytes")]
-        public int? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new Option<int?>(value); } }
+        public long? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track whether the property is set in the request.
