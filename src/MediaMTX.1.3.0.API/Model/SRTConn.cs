@@ -82,7 +82,7 @@ namespace MediaMTX.API.Model
         /// <param name="usSndDuration">usSndDuration</param>
         /// <param name="user">user</param>
         [JsonConstructorAttribute]
-        public SRTConn(Option<int?> byteMSS = default, Option<int?> bytesAvailReceiveBuf = default, Option<int?> bytesAvailSendBuf = default, Option<int?> bytesReceiveBuf = default, Option<int?> bytesReceived = default, Option<int?> bytesReceivedBelated = default, Option<int?> bytesReceivedDrop = default, Option<int?> bytesReceivedLoss = default, Option<int?> bytesReceivedRetrans = default, Option<int?> bytesReceivedUndecrypt = default, Option<int?> bytesReceivedUnique = default, Option<int?> bytesRetrans = default, Option<int?> bytesSendBuf = default, Option<int?> bytesSendDrop = default, Option<int?> bytesSent = default, Option<int?> bytesSentUnique = default, Option<string> created = default, Option<Guid?> id = default, Option<double?> mbpsLinkCapacity = default, Option<double?> mbpsMaxBW = default, Option<double?> mbpsReceiveRate = default, Option<double?> mbpsSendRate = default, Option<double?> msRTT = default, Option<int?> msReceiveBuf = default, Option<int?> msReceiveTsbPdDelay = default, Option<int?> msSendBuf = default, Option<int?> msSendTsbPdDelay = default, Option<int?> outboundFramesDiscarded = default, Option<int?> packetsFlightSize = default, Option<int?> packetsFlowWindow = default, Option<int?> packetsReceiveBuf = default, Option<int?> packetsReceived = default, Option<int?> packetsReceivedACK = default, Option<int?> packetsReceivedAvgBelatedTime = default, Option<int?> packetsReceivedBelated = default, Option<int?> packetsReceivedDrop = default, Option<int?> packetsReceivedKM = default, Option<int?> packetsReceivedLoss = default, Option<double?> packetsReceivedLossRate = default, Option<int?> packetsReceivedNAK = default, Option<int?> packetsReceivedRetrans = default, Option<int?> packetsReceivedUndecrypt = default, Option<int?> packetsReceivedUnique = default, Option<int?> packetsReorderTolerance = default, Option<int?> packetsRetrans = default, Option<int?> packetsSendBuf = default, Option<int?> packetsSendDrop = default, Option<int?> packetsSendLoss = default, Option<double?> packetsSendLossRate = default, Option<int?> packetsSent = default, Option<int?> packetsSentACK = default, Option<int?> packetsSentKM = default, Option<int?> packetsSentNAK = default, Option<int?> packetsSentUnique = default, Option<string> path = default, Option<string> query = default, Option<string> remoteAddr = default, Option<SRTConnState?> state = default, Option<double?> usPacketsSendPeriod = default, Option<int?> usSndDuration = default, Option<string> user = default)
+        public SRTConn(Option<int?> byteMSS = default, Option<int?> bytesAvailReceiveBuf = default, Option<int?> bytesAvailSendBuf = default, Option<int?> bytesReceiveBuf = default, Option<long?> bytesReceived = default, Option<long?> bytesReceivedBelated = default, Option<long?> bytesReceivedDrop = default, Option<long?> bytesReceivedLoss = default, Option<long?> bytesReceivedRetrans = default, Option<long?> bytesReceivedUndecrypt = default, Option<long?> bytesReceivedUnique = default, Option<long?> bytesRetrans = default, Option<int?> bytesSendBuf = default, Option<long?> bytesSendDrop = default, Option<long?> bytesSent = default, Option<long?> bytesSentUnique = default, Option<string> created = default, Option<Guid?> id = default, Option<double?> mbpsLinkCapacity = default, Option<double?> mbpsMaxBW = default, Option<double?> mbpsReceiveRate = default, Option<double?> mbpsSendRate = default, Option<double?> msRTT = default, Option<int?> msReceiveBuf = default, Option<int?> msReceiveTsbPdDelay = default, Option<int?> msSendBuf = default, Option<int?> msSendTsbPdDelay = default, Option<int?> outboundFramesDiscarded = default, Option<int?> packetsFlightSize = default, Option<int?> packetsFlowWindow = default, Option<int?> packetsReceiveBuf = default, Option<int?> packetsReceived = default, Option<int?> packetsReceivedACK = default, Option<int?> packetsReceivedAvgBelatedTime = default, Option<int?> packetsReceivedBelated = default, Option<int?> packetsReceivedDrop = default, Option<int?> packetsReceivedKM = default, Option<int?> packetsReceivedLoss = default, Option<double?> packetsReceivedLossRate = default, Option<int?> packetsReceivedNAK = default, Option<int?> packetsReceivedRetrans = default, Option<int?> packetsReceivedUndecrypt = default, Option<int?> packetsReceivedUnique = default, Option<int?> packetsReorderTolerance = default, Option<int?> packetsRetrans = default, Option<int?> packetsSendBuf = default, Option<int?> packetsSendDrop = default, Option<int?> packetsSendLoss = default, Option<double?> packetsSendLossRate = default, Option<int?> packetsSent = default, Option<int?> packetsSentACK = default, Option<int?> packetsSentKM = default, Option<int?> packetsSentNAK = default, Option<int?> packetsSentUnique = default, Option<string> path = default, Option<string> query = default, Option<string> remoteAddr = default, Option<SRTConnState?> state = default, Option<double?> usPacketsSendPeriod = default, Option<int?> usSndDuration = default, Option<string> user = default)
         {
             ByteMSSOption = byteMSS;
             BytesAvailReceiveBufOption = bytesAvailReceiveBuf;
@@ -212,96 +212,96 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedOption { get; private set; }
+        public Option<long?> BytesReceivedOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesReceived
         /// </summary>
         [JsonPropertyName("bytesReceived")]
-        public int? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new Option<int?>(value); } }
+        public long? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesReceivedBelated
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedBelatedOption { get; private set; }
+        public Option<long?> BytesReceivedBelatedOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesReceivedBelated
         /// </summary>
         [JsonPropertyName("bytesReceivedBelated")]
-        public int? BytesReceivedBelated { get { return this.BytesReceivedBelatedOption; } set { this.BytesReceivedBelatedOption = new Option<int?>(value); } }
+        public long? BytesReceivedBelated { get { return this.BytesReceivedBelatedOption; } set { this.BytesReceivedBelatedOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesReceivedDrop
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedDropOption { get; private set; }
+        public Option<long?> BytesReceivedDropOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesReceivedDrop
         /// </summary>
         [JsonPropertyName("bytesReceivedDrop")]
-        public int? BytesReceivedDrop { get { return this.BytesReceivedDropOption; } set { this.BytesReceivedDropOption = new Option<int?>(value); } }
+        public long? BytesReceivedDrop { get { return this.BytesReceivedDropOption; } set { this.BytesReceivedDropOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesReceivedLoss
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedLossOption { get; private set; }
+        public Option<long?> BytesReceivedLossOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesReceivedLoss
         /// </summary>
         [JsonPropertyName("bytesReceivedLoss")]
-        public int? BytesReceivedLoss { get { return this.BytesReceivedLossOption; } set { this.BytesReceivedLossOption = new Option<int?>(value); } }
+        public long? BytesReceivedLoss { get { return this.BytesReceivedLossOption; } set { this.BytesReceivedLossOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesReceivedRetrans
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedRetransOption { get; private set; }
+        public Option<long?> BytesReceivedRetransOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesReceivedRetrans
         /// </summary>
         [JsonPropertyName("bytesReceivedRetrans")]
-        public int? BytesReceivedRetrans { get { return this.BytesReceivedRetransOption; } set { this.BytesReceivedRetransOption = new Option<int?>(value); } }
+        public long? BytesReceivedRetrans { get { return this.BytesReceivedRetransOption; } set { this.BytesReceivedRetransOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesReceivedUndecrypt
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedUndecryptOption { get; private set; }
+        public Option<long?> BytesReceivedUndecryptOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesReceivedUndecrypt
         /// </summary>
         [JsonPropertyName("bytesReceivedUndecrypt")]
-        public int? BytesReceivedUndecrypt { get { return this.BytesReceivedUndecryptOption; } set { this.BytesReceivedUndecryptOption = new Option<int?>(value); } }
+        public long? BytesReceivedUndecrypt { get { return this.BytesReceivedUndecryptOption; } set { this.BytesReceivedUndecryptOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesReceivedUnique
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedUniqueOption { get; private set; }
+        public Option<long?> BytesReceivedUniqueOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesReceivedUnique
         /// </summary>
         [JsonPropertyName("bytesReceivedUnique")]
-        public int? BytesReceivedUnique { get { return this.BytesReceivedUniqueOption; } set { this.BytesReceivedUniqueOption = new Option<int?>(value); } }
+        public long? BytesReceivedUnique { get { return this.BytesReceivedUniqueOption; } set { this.BytesReceivedUniqueOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesRetrans
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesRetransOption { get; private set; }
+        public Option<long?> BytesRetransOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesRetrans
         /// </summary>
         [JsonPropertyName("bytesRetrans")]
-        public int? BytesRetrans { get { return this.BytesRetransOption; } set { this.BytesRetransOption = new Option<int?>(value); } }
+        public long? BytesRetrans { get { return this.BytesRetransOption; } set { this.BytesRetransOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesSendBuf
@@ -320,36 +320,36 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesSendDropOption { get; private set; }
+        public Option<long?> BytesSendDropOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesSendDrop
         /// </summary>
         [JsonPropertyName("bytesSendDrop")]
-        public int? BytesSendDrop { get { return this.BytesSendDropOption; } set { this.BytesSendDropOption = new Option<int?>(value); } }
+        public long? BytesSendDrop { get { return this.BytesSendDropOption; } set { this.BytesSendDropOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesSent
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesSentOption { get; private set; }
+        public Option<long?> BytesSentOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesSent
         /// </summary>
         [JsonPropertyName("bytesSent")]
-        public int? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new Option<int?>(value); } }
+        public long? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesSentUnique
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesSentUniqueOption { get; private set; }
+        public Option<long?> BytesSentUniqueOption { get; private set; }
         /// <summary>
         /// Gets or Sets BytesSentUnique
         /// </summary>
         [JsonPropertyName("bytesSentUnique")]
-        public int? BytesSentUnique { get { return this.BytesSentUniqueOption; } set { this.BytesSentUniqueOption = new Option<int?>(value); } }
+        public long? BytesSentUnique { get { return this.BytesSentUniqueOption; } set { this.BytesSentUniqueOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of Created

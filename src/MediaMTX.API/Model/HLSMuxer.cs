@@ -29,7 +29,7 @@ namespace MediaMTX.API.Model
         /// <param name="outboundFramesDiscarded">Outbound frames discarded.</param>
         /// <param name="path">Path.</param>
         [JsonConstructor]
-        public HLSMuxer(Option<int?> bytesSent = default, Option<string> created = default, Option<string> lastRequest = default, Option<int?> outboundBytes = default, Option<int?> outboundFramesDiscarded = default, Option<string> path = default)
+        public HLSMuxer(Option<long?> bytesSent = default, Option<string> created = default, Option<string> lastRequest = default, Option<long?> outboundBytes = default, Option<int?> outboundFramesDiscarded = default, Option<string> path = default)
         {
             BytesSentOption = bytesSent;
             CreatedOption = created;
@@ -44,7 +44,7 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesSentOption { get; private set; }
+        public Option<long?> BytesSentOption { get; private set; }
 
         /// <summary>
         /// Bytes sent (deprecated)
@@ -52,7 +52,7 @@ namespace MediaMTX.API.Model
         /// <value>Bytes sent (deprecated)</value>
         [JsonPropertyName("bytesSent")]
         [Obsolete]
-        public int? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new Option<int?>(value); } }
+        public long? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track whether the property is set in the request.
@@ -87,14 +87,14 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> OutboundBytesOption { get; private set; }
+        public Option<long?> OutboundBytesOption { get; private set; }
 
         /// <summary>
         /// Outbound bytes
         /// </summary>
         /// <value>Outbound bytes</value>
         [JsonPropertyName("outboundBytes")]
-        public int? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new Option<int?>(value); } }
+        public long? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track whether the property is set in the request.
@@ -170,10 +170,10 @@ namespace MediaMTX.API.Model
 
             JsonTokenType startingTokenType = utf8JsonReader.TokenType;
 
-            Option<int?> bytesSent = default;
+            Option<long?> bytesSent = default;
             Option<string?> created = default;
             Option<string?> lastRequest = default;
-            Option<int?> outboundBytes = default;
+            Option<long?> outboundBytes = default;
             Option<int?> outboundFramesDiscarded = default;
             Option<string?> path = default;
 
@@ -194,7 +194,7 @@ namespace MediaMTX.API.Model
                     {
                         case "bytesSent":
                             if (utf8JsonReader.TokenType != JsonTokenType.Null)
-                                bytesSent = new Option<int?>(utf8JsonReader.GetInt32());
+                                bytesSent = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "created":
                             created = new Option<string?>(utf8JsonReader.GetString()!);
@@ -204,7 +204,7 @@ namespace MediaMTX.API.Model
                             break;
                         case "outboundBytes":
                             if (utf8JsonReader.TokenType != JsonTokenType.Null)
-                                outboundBytes = new Option<int?>(utf8JsonReader.GetInt32());
+                                outboundBytes = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "outboundFramesDiscarded":
                             if (utf8JsonReader.TokenType != JsonTokenType.Null)

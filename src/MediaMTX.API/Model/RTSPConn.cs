@@ -27,7 +27,7 @@ namespace MediaMTX.API.Model
         /// <param name="session"></param>
         /// <param name="tunnel">The tunnel/transport the connection uses. (optional)</param>
         [JsonConstructorAttribute]
-        public RTSPConn(Client.Option<int?> bytesReceived = default, Client.Option<int?> bytesSent = default, Client.Option<string> created = default, Client.Option<Guid?> id = default, Client.Option<int?> inboundBytes = default, Client.Option<int?> outboundBytes = default, Client.Option<string> remoteAddr = default, Client.Option<Guid?> session = default, Client.Option<string> tunnel = default)
+        public RTSPConn(Client.Option<long?> bytesReceived = default, Client.Option<long?> bytesSent = default, Client.Option<string> created = default, Client.Option<Guid?> id = default, Client.Option<long?> inboundBytes = default, Client.Option<long?> outboundBytes = default, Client.Option<string> remoteAddr = default, Client.Option<Guid?> session = default, Client.Option<string> tunnel = default)
         {
             BytesReceivedOption = bytesReceived;
             BytesSentOption = bytesSent;
@@ -45,7 +45,7 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Client.Option<int?> BytesReceivedOption { get; private set; }
+        public Client.Option<long?> BytesReceivedOption { get; private set; }
 
         /// <summary>
         ///
@@ -53,14 +53,14 @@ namespace MediaMTX.API.Model
         /// <value></value>
         [JsonPropertyName("bytesReceived")]
         [Obsolete]
-        public int? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new Client.Option<int?>(value); } }
+        public long? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new Client.Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of BytesSent
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Client.Option<int?> BytesSentOption { get; private set; }
+        public Client.Option<long?> BytesSentOption { get; private set; }
 
         /// <summary>
         ///
@@ -68,7 +68,7 @@ namespace MediaMTX.API.Model
         /// <value></value>
         [JsonPropertyName("bytesSent")]
         [Obsolete]
-        public int? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new Client.Option<int?>(value); } }
+        public long? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new Client.Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of Created
@@ -103,28 +103,28 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Client.Option<int?> InboundBytesOption { get; private set; }
+        public Client.Option<long?> InboundBytesOption { get; private set; }
 
         /// <summary>
         /// 
         /// </summary>
         /// <value></value>
         [JsonPropertyName("inboundBytes")]
-        public int? InboundBytes { get { return this.InboundBytesOption; } set { this.InboundBytesOption = new Client.Option<int?>(value); } }
+        public long? InboundBytes { get { return this.InboundBytesOption; } set { this.InboundBytesOption = new Client.Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of OutboundBytes
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Client.Option<int?> OutboundBytesOption { get; private set; }
+        public Client.Option<long?> OutboundBytesOption { get; private set; }
 
         /// <summary>
         /// 
         /// </summary>
         /// <value></value>
         [JsonPropertyName("outboundBytes")]
-        public int? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new Client.Option<int?>(value); } }
+        public long? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new Client.Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of RemoteAddr
@@ -221,12 +221,12 @@ namespace MediaMTX.API.Model
 
             JsonTokenType startingTokenType = utf8JsonReader.TokenType;
 
-            Client.Option<int?> bytesReceived = default;
-            Client.Option<int?> bytesSent = default;
+            Client.Option<long?> bytesReceived = default;
+            Client.Option<long?> bytesSent = default;
             Client.Option<string> created = default;
             Client.Option<Guid?> id = default;
-            Client.Option<int?> inboundBytes = default;
-            Client.Option<int?> outboundBytes = default;
+            Client.Option<long?> inboundBytes = default;
+            Client.Option<long?> outboundBytes = default;
             Client.Option<string> remoteAddr = default;
             Client.Option<Guid?> session = default;
             Client.Option<string> tunnel = default;
@@ -248,11 +248,11 @@ namespace MediaMTX.API.Model
                     {
                         case "bytesReceived":
                             if (utf8JsonReader.TokenType != JsonTokenType.Null)
-                                bytesReceived = new Client.Option<int?>(utf8JsonReader.GetInt32());
+                                bytesReceived = new Client.Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesSent":
                             if (utf8JsonReader.TokenType != JsonTokenType.Null)
-                                bytesSent = new Client.Option<int?>(utf8JsonReader.GetInt32());
+                                bytesSent = new Client.Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "created":
                             created = new Client.Option<string>(utf8JsonReader.GetString()!);
@@ -263,11 +263,11 @@ namespace MediaMTX.API.Model
                             break;
                         case "inboundBytes":
                             if (utf8JsonReader.TokenType != JsonTokenType.Null)
-                                inboundBytes = new Client.Option<int?>(utf8JsonReader.GetInt32());
+                                inboundBytes = new Client.Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "outboundBytes":
                             if (utf8JsonReader.TokenType != JsonTokenType.Null)
-                                outboundBytes = new Client.Option<int?>(utf8JsonReader.GetInt32());
+                                outboundBytes = new Client.Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "remoteAddr":
                             remoteAddr = new Client.Option<string>(utf8JsonReader.GetString()!);

@@ -18,7 +18,7 @@ namespace MediaMTX.API.Model
         /// Initializes a new instance of the <see cref="RTSPSession" /> class.
         /// </summary> 
         [JsonConstructorAttribute]
-        public RTSPSession(Option<int?> bytesReceived = default, Option<int?> bytesSent = default, Option<List<Guid>> conns = default, Option<string> created = default, Option<Guid?> id = default, Option<int?> inboundBytes = default, Option<int?> inboundRTCPPackets = default, Option<int?> inboundRTCPPacketsInError = default, Option<int?> inboundRTPPackets = default, Option<int?> inboundRTPPacketsInError = default, Option<double?> inboundRTPPacketsJitter = default, Option<int?> inboundRTPPacketsLost = default, Option<int?> outboundBytes = default, Option<int?> outboundRTCPPackets = default, Option<int?> outboundRTPPackets = default, Option<int?> outboundRTPPacketsDiscarded = default, Option<int?> outboundRTPPacketsReportedLost = default, Option<string> path = default, Option<string> profile = default, Option<string> query = default, Option<string> remoteAddr = default, Option<int?> rtcpPacketsInError = default, Option<int?> rtcpPacketsReceived = default, Option<int?> rtcpPacketsSent = default, Option<int?> rtpPacketsInError = default, Option<double?> rtpPacketsJitter = default, Option<int?> rtpPacketsLost = default, Option<int?> rtpPacketsReceived = default, Option<int?> rtpPacketsSent = default, Option<RTSPSessionState?> state = default, Option<string> transport = default, Option<string> user = default)
+        public RTSPSession(Option<long?> bytesReceived = default, Option<long?> bytesSent = default, Option<List<Guid>> conns = default, Option<string> created = default, Option<Guid?> id = default, Option<long?> inboundBytes = default, Option<int?> inboundRTCPPackets = default, Option<int?> inboundRTCPPacketsInError = default, Option<int?> inboundRTPPackets = default, Option<int?> inboundRTPPacketsInError = default, Option<double?> inboundRTPPacketsJitter = default, Option<int?> inboundRTPPacketsLost = default, Option<long?> outboundBytes = default, Option<int?> outboundRTCPPackets = default, Option<int?> outboundRTPPackets = default, Option<int?> outboundRTPPacketsDiscarded = default, Option<int?> outboundRTPPacketsReportedLost = default, Option<string> path = default, Option<string> profile = default, Option<string> query = default, Option<string> remoteAddr = default, Option<int?> rtcpPacketsInError = default, Option<int?> rtcpPacketsReceived = default, Option<int?> rtcpPacketsSent = default, Option<int?> rtpPacketsInError = default, Option<double?> rtpPacketsJitter = default, Option<int?> rtpPacketsLost = default, Option<int?> rtpPacketsReceived = default, Option<int?> rtpPacketsSent = default, Option<RTSPSessionState?> state = default, Option<string> transport = default, Option<string> user = default)
         {
             BytesReceivedOption = bytesReceived;
             BytesSentOption = bytesSent;
@@ -72,28 +72,28 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedOption { get; private set; }
+        public Option<long?> BytesReceivedOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets BytesReceived
         /// </summary>
         [JsonPropertyName("bytesReceived")]
         [Obsolete]
-        public int? BytesReceived { get { return BytesReceivedOption; } set { BytesReceivedOption = new(value); } }
+        public long? BytesReceived { get { return BytesReceivedOption; } set { BytesReceivedOption = new(value); } }
 
         /// <summary>
         /// Gets or Sets OptionalProperties
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesSentOption { get; private set; }
+        public Option<long?> BytesSentOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets BytesSent
         /// </summary>
         [JsonPropertyName("bytesSent")]
         [Obsolete]
-        public int? BytesSent { get { return BytesSentOption; } set { BytesSentOption = new(value); } }
+        public long? BytesSent { get { return BytesSentOption; } set { BytesSentOption = new(value); } }
 
         /// <summary>
         /// Gets or Sets OptionalProperties
@@ -142,13 +142,13 @@ namespace MediaMTX.API.Model
         /// <example>13843</example>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> InboundBytesOption { get; private set; }
+        public Option<long?> InboundBytesOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets InboundBytes
         /// </summary>
         [JsonPropertyName("inboundBytes")]
-        public int? InboundBytes { get { return InboundBytesOption; } set { InboundBytesOption = new(value); } }
+        public long? InboundBytes { get { return InboundBytesOption; } set { InboundBytesOption = new(value); } }
 
         /// <summary>
         /// The number of RTCP packets received from the publisher.
@@ -246,13 +246,13 @@ namespace MediaMTX.API.Model
         /// <example>13843</example>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> OutboundBytesOption { get; private set; }
+        public Option<long?> OutboundBytesOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets OutboundBytes
         /// </summary>
         [JsonPropertyName("outboundBytes")]
-        public int? OutboundBytes { get { return OutboundBytesOption; } set { OutboundBytesOption = new(value); } }
+        public long? OutboundBytes { get { return OutboundBytesOption; } set { OutboundBytesOption = new(value); } }
 
         /// <summary>
         /// The number of outgoing RTCP packets received from the reader.

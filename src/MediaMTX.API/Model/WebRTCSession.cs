@@ -48,7 +48,7 @@ namespace MediaMTX.API.Model
         /// <param name="state">state</param>
         /// <param name="user">user</param>
         [JsonConstructorAttribute]
-        public WebRTCSession(Option<int?> bytesReceived = default, Option<int?> bytesSent = default, Option<string> created = default, Option<Guid?> id = default, Option<int?> inboundBytes = default, Option<int?> inboundRTCPPackets = default, Option<int?> inboundRTPPackets = default, Option<double?> inboundRTPPacketsJitter = default, Option<int?> inboundRTPPacketsLost = default, Option<string> localCandidate = default, Option<int?> outboundBytes = default, Option<int?> outboundFramesDiscarded = default, Option<int?> outboundRTCPPackets = default, Option<int?> outboundRTPPackets = default, Option<string> path = default, Option<bool?> peerConnectionEstablished = default, Option<string> query = default, Option<string> remoteAddr = default, Option<string> remoteCandidate = default, Option<int?> rtcpPacketsReceived = default, Option<int?> rtcpPacketsSent = default, Option<double?> rtpPacketsJitter = default, Option<int?> rtpPacketsLost = default, Option<int?> rtpPacketsReceived = default, Option<int?> rtpPacketsSent = default, Option<WebRTCSessionState?> state = default, Option<string> user = default)
+        public WebRTCSession(Option<long?> bytesReceived = default, Option<long?> bytesSent = default, Option<string> created = default, Option<Guid?> id = default, Option<long?> inboundBytes = default, Option<int?> inboundRTCPPackets = default, Option<int?> inboundRTPPackets = default, Option<double?> inboundRTPPacketsJitter = default, Option<int?> inboundRTPPacketsLost = default, Option<string> localCandidate = default, Option<long?> outboundBytes = default, Option<int?> outboundFramesDiscarded = default, Option<int?> outboundRTCPPackets = default, Option<int?> outboundRTPPackets = default, Option<string> path = default, Option<bool?> peerConnectionEstablished = default, Option<string> query = default, Option<string> remoteAddr = default, Option<string> remoteCandidate = default, Option<int?> rtcpPacketsReceived = default, Option<int?> rtcpPacketsSent = default, Option<double?> rtpPacketsJitter = default, Option<int?> rtpPacketsLost = default, Option<int?> rtpPacketsReceived = default, Option<int?> rtpPacketsSent = default, Option<WebRTCSessionState?> state = default, Option<string> user = default)
         {
             BytesReceivedOption = bytesReceived;
             BytesSentOption = bytesSent;
@@ -97,7 +97,7 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedOption { get; private set; }
+        public Option<long?> BytesReceivedOption { get; private set; }
 
         /// <summary>
         /// bytes received
@@ -105,14 +105,14 @@ namespace MediaMTX.API.Model
         /// <value>bytes received</value>
         [Obsolete]
         [JsonPropertyName("bytesReceived")]
-        public int? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new Option<int?>(value); } }
+        public long? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state that this property was explicitly set
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesSentOption { get; private set; }
+        public Option<long?> BytesSentOption { get; private set; }
 
         /// <summary>
         /// bytes sent
@@ -120,7 +120,7 @@ namespace MediaMTX.API.Model
         /// <value>bytes sent</value>
         [Obsolete]
         [JsonPropertyName("bytesSent")]
-        public int? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new Option<int?>(value); } }
+        public long? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state that this property was explicitly set
@@ -155,13 +155,13 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> InboundBytesOption { get; private set; }
+        public Option<long?> InboundBytesOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets InboundBytes
         /// </summary>
         [JsonPropertyName("inboundBytes")]
-        public int? InboundBytes { get { return this.InboundBytesOption; } set { this.InboundBytesOption = new Option<int?>(value); } }
+        public long? InboundBytes { get { return this.InboundBytesOption; } set { this.InboundBytesOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state that this property was explicitly set
@@ -234,13 +234,13 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> OutboundBytesOption { get; private set; }
+        public Option<long?> OutboundBytesOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets OutboundBytes
         /// </summary>
         [JsonPropertyName("outboundBytes")]
-        public int? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new Option<int?>(value); } }
+        public long? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state that this property was explicitly set

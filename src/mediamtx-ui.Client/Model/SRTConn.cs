@@ -33,18 +33,18 @@ namespace MediaMTX.API.Model
             Option<int?> bytesAvailReceiveBuf = default;
             Option<int?> bytesAvailSendBuf = default;
             Option<int?> bytesReceiveBuf = default;
-            Option<int?> bytesReceived = default;
-            Option<int?> bytesReceivedBelated = default;
-            Option<int?> bytesReceivedDrop = default;
-            Option<int?> bytesReceivedLoss = default;
-            Option<int?> bytesReceivedRetrans = default;
-            Option<int?> bytesReceivedUndecrypt = default;
-            Option<int?> bytesReceivedUnique = default;
-            Option<int?> bytesRetrans = default;
+            Option<long?> bytesReceived = default;
+            Option<long?> bytesReceivedBelated = default;
+            Option<long?> bytesReceivedDrop = default;
+            Option<long?> bytesReceivedLoss = default;
+            Option<long?> bytesReceivedRetrans = default;
+            Option<long?> bytesReceivedUndecrypt = default;
+            Option<long?> bytesReceivedUnique = default;
+            Option<long?> bytesRetrans = default;
             Option<int?> bytesSendBuf = default;
-            Option<int?> bytesSendDrop = default;
-            Option<int?> bytesSent = default;
-            Option<int?> bytesSentUnique = default;
+            Option<long?> bytesSendDrop = default;
+            Option<long?> bytesSent = default;
+            Option<long?> bytesSentUnique = default;
             Option<string> created = default;
             Option<Guid?> id = default;
             Option<double?> mbpsLinkCapacity = default;
@@ -129,42 +129,42 @@ namespace MediaMTX.API.Model
                         case "bytesReceived":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesReceived = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceived = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesReceivedBelated":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesReceivedBelated = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceivedBelated = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesReceivedDrop":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesReceivedDrop = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceivedDrop = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesReceivedLoss":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesReceivedLoss = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceivedLoss = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesReceivedRetrans":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesReceivedRetrans = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceivedRetrans = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesReceivedUndecrypt":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesReceivedUndecrypt = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceivedUndecrypt = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesReceivedUnique":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesReceivedUnique = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceivedUnique = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesRetrans":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesRetrans = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesRetrans = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesSendBuf":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
@@ -174,17 +174,17 @@ namespace MediaMTX.API.Model
                         case "bytesSendDrop":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesSendDrop = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesSendDrop = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesSent":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesSent = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesSent = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesSentUnique":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesSentUnique = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesSentUnique = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "created":
                             created = new Option<string>(utf8JsonReader.GetString()!);

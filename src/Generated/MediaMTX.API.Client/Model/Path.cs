@@ -19,7 +19,7 @@ namespace MediaMTX.API.Model
         /// Initializes a new instance of the <see cref="Path" />class.
         /// </summary>
         [JsonConstructorAttribute]
-        public Path(Option<bool?> available = default, Option<string> availableTime = default, Option<int?> bytesReceived = default, Option<int?> bytesSent = default, Option<string> confName = default, Option<int?> inboundBytes = default, Option<int?> inboundFramesInError = default, Option<string> name = default, Option<bool?> online = default, Option<string> onlineTime = default, Option<int?> outboundBytes = default, Option<List<PathReader>> readers = default, Option<bool?> ready = default, Option<string> readyTime = default, Option<PathSource> source = default, Option<List<PathTrackCodec>> tracks = default, Option<List<PathTrack>> tracks2 = default)
+        public Path(Option<bool?> available = default, Option<string> availableTime = default, Option<long?> bytesReceived = default, Option<long?> bytesSent = default, Option<string> confName = default, Option<long?> inboundBytes = default, Option<int?> inboundFramesInError = default, Option<string> name = default, Option<bool?> online = default, Option<string> onlineTime = default, Option<long?> outboundBytes = default, Option<List<PathReader>> readers = default, Option<bool?> ready = default, Option<string> readyTime = default, Option<PathSource> source = default, Option<List<PathTrackCodec>> tracks = default, Option<List<PathTrack>> tracks2 = default)
         {
             AvailableOption = available;
             AvailableTimeOption = availableTime;
@@ -71,28 +71,28 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedOption { get; private set; }
+        public Option<long?> BytesReceivedOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets BytesReceived
         /// </summary>
         [JsonPropertyName("bytesReceived")]
         [Obsolete]
-        public int? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new(value); } }
+        public long? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new(value); } }
 
         /// <summary>
         /// Used to track the state of BytesSent
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesSentOption { get; private set; }
+        public Option<long?> BytesSentOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets BytesSent
         /// </summary>
         [JsonPropertyName("bytesSent")]
         [Obsolete]
-        public int? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new(value); } }
+        public long? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new(value); } }
 
         /// <summary>
         /// Used to track the state of ConfName
@@ -112,13 +112,13 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> InboundBytesOption { get; private set; }
+        public Option<long?> InboundBytesOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets InboundBytes
         /// </summary>
         [JsonPropertyName("inboundBytes")]
-        public int? InboundBytes { get { return this.InboundBytesOption; } set { this.InboundBytesOption = new(value); } }
+        public long? InboundBytes { get { return this.InboundBytesOption; } set { this.InboundBytesOption = new(value); } }
 
         /// <summary>
         /// Used to track the state of InboundFramesInError
@@ -177,13 +177,13 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> OutboundBytesOption { get; private set; }
+        public Option<long?> OutboundBytesOption { get; private set; }
 
         /// <summary>
         /// Gets or Sets OutboundBytes
         /// </summary>
         [JsonPropertyName("outboundBytes")]
-        public int? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new(value); } }
+        public long? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new(value); } }
 
         /// <summary>
         /// Used to track the state of Readers

@@ -21,12 +21,12 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonConstructor]
         public RTMPConn(
-            Option<int?> bytesReceived = default,
-            Option<int?> bytesSent = default,
+            Option<long?> bytesReceived = default,
+            Option<long?> bytesSent = default,
             Option<string> created = default,
             Option<Guid?> id = default,
-            Option<int?> inboundBytes = default,
-            Option<int?> outboundBytes = default,
+            Option<long?> inboundBytes = default,
+            Option<long?> outboundBytes = default,
             Option<int?> outboundFramesDiscarded = default,
             Option<string> path = default,
             Option<string> query = default,
@@ -66,28 +66,28 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesReceivedOption { get; private set; }
+        public Option<long?> BytesReceivedOption { get; private set; }
 
         /// <summary>
         /// Returns a <see cref="int?"/>
         /// </summary>
         [JsonPropertyName("bytesReceived")]
         [System.Obsolete]
-        public int? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new(value); } }
+        public long? BytesReceived { get { return this.BytesReceivedOption; } set { this.BytesReceivedOption = new(value); } }
 
         /// <summary>
         /// Used to track changes in the Option wrapper
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> BytesSentOption { get; private set; }
+        public Option<long?> BytesSentOption { get; private set; }
 
         /// <summary>
         /// Returns a <see cref="int?"/>
         /// </summary>
         [JsonPropertyName("bytesSent")]
         [System.Obsolete]
-        public int? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new(value); } }
+        public long? BytesSent { get { return this.BytesSentOption; } set { this.BytesSentOption = new(value); } }
 
         /// <summary>
         /// Used to track changes in the Option wrapper
@@ -120,26 +120,26 @@ namespace MediaMTX.API.Model
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> InboundBytesOption { get; private set; }
+        public Option<long?> InboundBytesOption { get; private set; }
 
         /// <summary>
         /// Returns a <see cref="int?"/>
         /// </summary>
         [JsonPropertyName("inboundBytes")]
-        public int? InboundBytes { get { return this.InboundBytesOption; } set { this.InboundBytesOption = new(value); } }
+        public long? InboundBytes { get { return this.InboundBytesOption; } set { this.InboundBytesOption = new(value); } }
 
         /// <summary>
         /// Used to track changes in the Option wrapper
         /// </summary>
         [JsonIgnore]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public Option<int?> OutboundBytesOption { get; private set; }
+        public Option<long?> OutboundBytesOption { get; private set; }
 
         /// <summary>
         /// Returns a <see cref="int?"/>
         /// </summary>
         [JsonPropertyName("outboundBytes")]
-        public int? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new(value); } }
+        public long? OutboundBytes { get { return this.OutboundBytesOption; } set { this.OutboundBytesOption = new(value); } }
 
         /// <summary>
         /// Used to track changes in the Option wrapper

@@ -25,12 +25,12 @@ namespace MediaMTX.API.Model
 
             JsonTokenType startingTokenType = utf8JsonReader.TokenType;
 
-            Option<int?> bytesReceived = default;
-            Option<int?> bytesSent = default;
+            Option<long?> bytesReceived = default;
+            Option<long?> bytesSent = default;
             Option<string> created = default;
             Option<Guid?> id = default;
-            Option<int?> inboundBytes = default;
-            Option<int?> outboundBytes = default;
+            Option<long?> inboundBytes = default;
+            Option<long?> outboundBytes = default;
             Option<int?> outboundFramesDiscarded = default;
             Option<string> path = default;
             Option<string> query = default;
@@ -56,12 +56,12 @@ namespace MediaMTX.API.Model
                         case "bytesReceived":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesReceived = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceived = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesSent":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            bytesSent = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesSent = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "created":
                             created = new Option<string>(utf8JsonReader.GetString()!);
@@ -74,12 +74,12 @@ namespace MediaMTX.API.Model
                         case "inboundBytes":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            inboundBytes = new Option<int?>(utf8JsonReader.GetInt32());
+                            inboundBytes = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "outboundBytes":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 break;
-                            outboundBytes = new Option<int?>(utf8JsonReader.GetInt32());
+                            outboundBytes = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "outboundFramesDiscarded":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)

@@ -34,19 +34,19 @@ namespace MediaMTX.API.Model
 
             JsonTokenType startingTokenType = utf8JsonReader.TokenType;
 
-            Option<int?> bytesReceivedOption = default;
-            Option<int?> bytesSentOption = default;
+            Option<long?> bytesReceivedOption = default;
+            Option<long?> bytesSentOption = default;
             Option<List<Guid>> connsOption = default;
             Option<string?> createdOption = default;
             Option<Guid?> idOption = default;
-            Option<int?> inboundBytesOption = default;
+            Option<long?> inboundBytesOption = default;
             Option<int?> inboundRTCPPacketsOption = default;
             Option<int?> inboundRTCPPacketsInErrorOption = default;
             Option<int?> inboundRTPPacketsOption = default;
             Option<int?> inboundRTPPacketsInErrorOption = default;
             Option<double?> inboundRTPPacketsJitterOption = default;
             Option<int?> inboundRTPPacketsLostOption = default;
-            Option<int?> outboundBytesOption = default;
+            Option<long?> outboundBytesOption = default;
             Option<int?> outboundRTCPPacketsOption = default;
             Option<int?> outboundRTPPacketsOption = default;
             Option<int?> outboundRTPPacketsDiscardedOption = default;
@@ -86,13 +86,13 @@ namespace MediaMTX.API.Model
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 continue;
 
-                            bytesReceivedOption = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceivedOption = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesSent":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 continue;
 
-                            bytesSentOption = new Option<int?>(utf8JsonReader.GetInt32());
+                            bytesSentOption = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "conns":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
@@ -113,7 +113,7 @@ namespace MediaMTX.API.Model
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 continue;
 
-                            inboundBytesOption = new Option<int?>(utf8JsonReader.GetInt32());
+                            inboundBytesOption = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "inboundRTCPPackets":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
@@ -155,7 +155,7 @@ namespace MediaMTX.API.Model
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 continue;
 
-                            outboundBytesOption = new Option<int?>(utf8JsonReader.GetInt32());
+                            outboundBytesOption = new Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "outboundRTCPPackets":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)

@@ -26,15 +26,15 @@ namespace MediaMTX.API.Model
             JsonTokenType startingTokenType = utf8JsonReader.TokenType;
             MediaMTX.API.Client.Option<bool?> available = default;
             MediaMTX.API.Client.Option<string> availableTime = default;
-            MediaMTX.API.Client.Option<int?> bytesReceived = default;
-            MediaMTX.API.Client.Option<int?> bytesSent = default;
+            MediaMTX.API.Client.Option<long?> bytesReceived = default;
+            MediaMTX.API.Client.Option<long?> bytesSent = default;
             MediaMTX.API.Client.Option<string> confName = default;
-            MediaMTX.API.Client.Option<int?> inboundBytes = default;
+            MediaMTX.API.Client.Option<long?> inboundBytes = default;
             MediaMTX.API.Client.Option<int?> inboundFramesInError = default;
             MediaMTX.API.Client.Option<string> name = default;
             MediaMTX.API.Client.Option<bool?> online = default;
             MediaMTX.API.Client.Option<string> onlineTime = default;
-            MediaMTX.API.Client.Option<int?> outboundBytes = default;
+            MediaMTX.API.Client.Option<long?> outboundBytes = default;
             MediaMTX.API.Client.Option<List<PathReader>> readers = default;
             MediaMTX.API.Client.Option<bool?> ready = default;
             MediaMTX.API.Client.Option<string> readyTime = default;
@@ -68,12 +68,12 @@ namespace MediaMTX.API.Model
                         case "bytesReceived":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 continue;
-                            bytesReceived = new MediaMTX.API.Client.Option<int?>(utf8JsonReader.GetInt32());
+                            bytesReceived = new MediaMTX.API.Client.Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "bytesSent":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 continue;
-                            bytesSent = new MediaMTX.API.Client.Option<int?>(utf8JsonReader.GetInt32());
+                            bytesSent = new MediaMTX.API.Client.Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "confName":
                             confName = new MediaMTX.API.Client.Option<string>(utf8JsonReader.GetString()!);
@@ -81,7 +81,7 @@ namespace MediaMTX.API.Model
                         case "inboundBytes":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 continue;
-                            inboundBytes = new MediaMTX.API.Client.Option<int?>(utf8JsonReader.GetInt32());
+                            inboundBytes = new MediaMTX.API.Client.Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "inboundFramesInError":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
@@ -102,7 +102,7 @@ namespace MediaMTX.API.Model
                         case "outboundBytes":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
                                 continue;
-                            outboundBytes = new MediaMTX.API.Client.Option<int?>(utf8JsonReader.GetInt32());
+                            outboundBytes = new MediaMTX.API.Client.Option<long?>(utf8JsonReader.GetInt64());
                             break;
                         case "readers":
                             if (utf8JsonReader.TokenType == JsonTokenType.Null)
