@@ -186,7 +186,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, AlwaysAvailableTrackCodec? alwaysAvailableTrackCodec, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(alwaysAvailableTrackCodec.HasValue ? AlwaysAvailableTrackCodecValueConverter.ToJsonValue(alwaysAvailableTrackCodec.Value) : "null");
+            if (alwaysAvailableTrackCodec.HasValue)
+                writer.WriteStringValue(AlwaysAvailableTrackCodecValueConverter.ToJsonValue(alwaysAvailableTrackCodec.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

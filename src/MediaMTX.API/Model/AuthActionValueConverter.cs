@@ -168,7 +168,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, AuthAction? authAction, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(authAction.HasValue ? AuthActionValueConverter.ToJsonValue(authAction.Value) : "null");
+            if (authAction.HasValue)
+                writer.WriteStringValue(AuthActionValueConverter.ToJsonValue(authAction.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

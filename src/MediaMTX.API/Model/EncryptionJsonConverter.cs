@@ -144,7 +144,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, Encryption? encryption, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(encryption.HasValue ? EncryptionValueConverter.ToJsonValue(encryption.Value) : "null");
+            if (encryption.HasValue)
+                writer.WriteStringValue(EncryptionValueConverter.ToJsonValue(encryption.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

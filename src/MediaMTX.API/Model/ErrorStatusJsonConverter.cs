@@ -123,7 +123,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, ErrorStatus? errorStatus, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(errorStatus.HasValue ? ErrorStatusValueConverter.ToJsonValue(errorStatus.Value) : "null");
+            if (errorStatus.HasValue)
+                writer.WriteStringValue(ErrorStatusValueConverter.ToJsonValue(errorStatus.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

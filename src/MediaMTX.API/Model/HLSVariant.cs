@@ -154,7 +154,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, HLSVariant? hLSVariant, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(hLSVariant.HasValue ? HLSVariantValueConverter.ToJsonValue(hLSVariant.Value) : "null");
+            if (hLSVariant.HasValue)
+                writer.WriteStringValue(HLSVariantValueConverter.ToJsonValue(hLSVariant.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

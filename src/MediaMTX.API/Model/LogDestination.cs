@@ -158,7 +158,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, LogDestination? logDestination, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(logDestination.HasValue ? LogDestinationValueConverter.ToJsonValue(logDestination.Value) : "null");
+            if (logDestination.HasValue)
+                writer.WriteStringValue(LogDestinationValueConverter.ToJsonValue(logDestination.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

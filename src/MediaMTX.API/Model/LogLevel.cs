@@ -167,7 +167,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, LogLevel? logLevel, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(logLevel.HasValue ? LogLevelValueConverter.ToJsonValue(logLevel.Value) : "null");
+            if (logLevel.HasValue)
+                writer.WriteStringValue(LogLevelValueConverter.ToJsonValue(logLevel.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

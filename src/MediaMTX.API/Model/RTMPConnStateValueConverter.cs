@@ -141,7 +141,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, RTMPConnState? rTMPConnState, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(rTMPConnState.HasValue ? RTMPConnStateValueConverter.ToJsonValue(rTMPConnState.Value) : "null");
+            if (rTMPConnState.HasValue)
+                writer.WriteStringValue(RTMPConnStateValueConverter.ToJsonValue(rTMPConnState.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

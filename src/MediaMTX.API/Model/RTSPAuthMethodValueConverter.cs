@@ -132,7 +132,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, RTSPAuthMethod? rTSPAuthMethod, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(rTSPAuthMethod.HasValue ? RTSPAuthMethodValueConverter.ToJsonValue(rTSPAuthMethod.Value) : "null");
+            if (rTSPAuthMethod.HasValue)
+                writer.WriteStringValue(RTSPAuthMethodValueConverter.ToJsonValue(rTSPAuthMethod.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

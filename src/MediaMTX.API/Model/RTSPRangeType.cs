@@ -93,7 +93,10 @@ namespace MediaMTX.API.Model
 
         public override void Write(System.Text.Json.Utf8JsonWriter writer, RTSPRangeType? rTSPRangeType, System.Text.Json.JsonSerializerOptions options)
         {
-            writer.WriteStringValue(rTSPRangeType.HasValue ? RTSPRangeTypeValueConverter.ToJsonValue(rTSPRangeType.Value) : "null");
+            if (rTSPRangeType.HasValue)
+                writer.WriteStringValue(RTSPRangeTypeValueConverter.ToJsonValue(rTSPRangeType.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

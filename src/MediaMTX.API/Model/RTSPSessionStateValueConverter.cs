@@ -126,7 +126,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, RTSPSessionState? rTSPSessionState, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(rTSPSessionState.HasValue ? RTSPSessionStateValueConverter.ToJsonValue(rTSPSessionState.Value) : "null");
+            if (rTSPSessionState.HasValue)
+                writer.WriteStringValue(RTSPSessionStateValueConverter.ToJsonValue(rTSPSessionState.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

@@ -132,7 +132,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, RTSPTransport? rTSPTransport, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(rTSPTransport.HasValue ? RTSPTransportValueConverter.ToJsonValue(rTSPTransport.Value) : "null");
+            if (rTSPTransport.HasValue)
+                writer.WriteStringValue(RTSPTransportValueConverter.ToJsonValue(rTSPTransport.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

@@ -132,7 +132,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, RecordFormat? recordFormat, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(recordFormat.HasValue ? RecordFormatValueConverter.ToJsonValue(recordFormat.Value) : "null");
+            if (recordFormat.HasValue)
+                writer.WriteStringValue(RecordFormatValueConverter.ToJsonValue(recordFormat.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

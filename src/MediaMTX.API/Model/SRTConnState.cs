@@ -135,7 +135,10 @@ namespace MediaMTX.API.Model
         /// </summary>
         public override void Write(Utf8JsonWriter writer, SRTConnState? sRTConnState, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(sRTConnState.HasValue ? SRTConnStateValueConverter.ToJsonValue(sRTConnState.Value) : "null");
+            if (sRTConnState.HasValue)
+                writer.WriteStringValue(SRTConnStateValueConverter.ToJsonValue(sRTConnState.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

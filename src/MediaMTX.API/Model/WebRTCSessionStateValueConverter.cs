@@ -132,7 +132,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, WebRTCSessionState? webRTCSessionState, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(webRTCSessionState.HasValue ? WebRTCSessionStateValueConverter.ToJsonValue(webRTCSessionState.Value) : "null");
+            if (webRTCSessionState.HasValue)
+                writer.WriteStringValue(WebRTCSessionStateValueConverter.ToJsonValue(webRTCSessionState.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

@@ -253,7 +253,10 @@ namespace MediaMTX.API.Model
         /// <param name="options"></param>
         public override void Write(Utf8JsonWriter writer, PathReaderType? pathReaderType, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(pathReaderType.HasValue ? PathReaderTypeValueConverter.ToJsonValue(pathReaderType.Value) : "null");
+            if (pathReaderType.HasValue)
+                writer.WriteStringValue(PathReaderTypeValueConverter.ToJsonValue(pathReaderType.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

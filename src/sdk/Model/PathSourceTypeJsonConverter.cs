@@ -70,7 +70,10 @@ namespace MediaMTX.API.Model
         /// <returns></returns>
         public override void Write(Utf8JsonWriter writer, PathSourceType? pathSourceType, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(pathSourceType.HasValue ? PathSourceTypeValueConverter.ToJsonValue(pathSourceType.Value) : "null");
+            if (pathSourceType.HasValue)
+                writer.WriteStringValue(PathSourceTypeValueConverter.ToJsonValue(pathSourceType.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }

@@ -70,7 +70,10 @@ namespace MediaMTX.API.Model
         /// <returns></returns>
         public override void Write(Utf8JsonWriter writer, PathTrackCodec? pathTrackCodec, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(pathTrackCodec.HasValue ? PathTrackCodecValueConverter.ToJsonValue(pathTrackCodec.Value) : "null");
+            if (pathTrackCodec.HasValue)
+                writer.WriteStringValue(PathTrackCodecValueConverter.ToJsonValue(pathTrackCodec.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }
