@@ -119,9 +119,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("POST");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 

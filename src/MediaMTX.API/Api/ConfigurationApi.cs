@@ -122,9 +122,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -231,9 +231,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("PATCH");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -315,9 +315,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -424,9 +424,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("PATCH");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -542,9 +542,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("POST");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -643,9 +643,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("DELETE");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -744,9 +744,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -845,9 +845,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -963,9 +963,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("PATCH");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -1081,9 +1081,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     // select the content type to use
-                    string mediaTypeHeaderContentTypeValueAcceptVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (mediaTypeHeaderContentTypeValueAcceptVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaTypeHeaderContentTypeValueAcceptVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("POST");
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 

@@ -107,9 +107,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string? tmpAcceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (tmpAcceptLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(tmpAcceptLocalVar!));
+                    string? acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar!));
 
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -361,9 +361,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string? tmpAcceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (tmpAcceptLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(tmpAcceptLocalVar!));
+                    string? acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar!));
 
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -580,9 +580,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string? tmpAcceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (tmpAcceptLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(tmpAcceptLocalVar!));
+                    string? acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar!));
 
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -833,9 +833,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string? tmpAcceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (tmpAcceptLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(tmpAcceptLocalVar!));
+                    string? acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar!));
 
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 
@@ -1087,9 +1087,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string? tmpAcceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (tmpAcceptLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(tmpAcceptLocalVar!));
+                    string? acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar!));
 
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
 

@@ -173,12 +173,12 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    var contentTypeLocalVar = ClientUtils.SelectHeaderAccept(new[]
+                    var acceptLocalVar = ClientUtils.SelectHeaderAccept(new[]
                     {
                         "application/json"
                     });
-                    if (contentTypeLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeLocalVar));
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
                     DateTime requestedAtLocalVar = DateTime.UtcNow;
@@ -423,12 +423,12 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    var contentTypeLocalVar = ClientUtils.SelectHeaderAccept(new[]
+                    var acceptLocalVar = ClientUtils.SelectHeaderAccept(new[]
                     {
                         "application/json"
                     });
-                    if (contentTypeLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeLocalVar));
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
                     DateTime requestedAtLocalVar = DateTime.UtcNow;

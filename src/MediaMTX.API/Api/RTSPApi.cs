@@ -131,9 +131,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -232,9 +232,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -336,9 +336,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -440,9 +440,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("POST");
 
@@ -541,9 +541,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -645,9 +645,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -746,9 +746,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -850,9 +850,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -954,9 +954,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("POST");
 
@@ -1055,9 +1055,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 

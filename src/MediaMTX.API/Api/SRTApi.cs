@@ -219,9 +219,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -323,9 +323,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("POST");
 
@@ -424,9 +424,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    string contentTypeHeaderAccept = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
-                    if (contentTypeHeaderAccept != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(contentTypeHeaderAccept));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
