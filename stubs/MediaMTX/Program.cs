@@ -216,7 +216,7 @@ IResult Page(HttpRequest req, IEnumerable<JsonObject> all)
     {
         ["pageCount"] = (items.Count + (long)perPage - 1) / perPage,
         ["itemCount"] = items.Count,
-        ["items"] = new JsonArray(items.Skip(skip).Take(perPage).Select(i => (JsonNode)i.DeepClone()).ToArray()),
+        ["items"] = new JsonArray(items.Skip(skip).Take(perPage).Select(i => i.DeepClone()).ToArray()),
     });
 }
 

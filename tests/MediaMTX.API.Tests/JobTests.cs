@@ -129,7 +129,7 @@ namespace MediaMTX.API.Tests
             HLSSessionList sessions = Ok(await hls.HlssessionsListAsync());
             Assert.Equal(2, sessions.ItemCount);
             HLSSession session = Ok(await hls.HlssessionsGetAsync(sessions.Items[1].Id.ToString()));
-            Assert.Equal(("live", "192.168.1.61:52044", (long?)3221225472), (session.Path, session.RemoteAddr, session.OutboundBytes));
+            Assert.Equal(("live", "192.168.1.61:52044", 3221225472L), (session.Path, session.RemoteAddr, session.OutboundBytes));
             Ok(await hls.HlssessionsKickAsync(session.Id.ToString()));
             Assert.Equal(new[] { sessions.Items[0].Id }, Ok(await hls.HlssessionsListAsync()).Items.Select(s => s.Id));
         }

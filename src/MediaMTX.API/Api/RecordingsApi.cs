@@ -150,12 +150,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    List<string> acceptLocalVar = new List<string>();
-                    acceptLocalVar.Add("application/json");
-
-                    string acceptHeaderValueLocalVar = ClientUtils.SelectHeaderAccept(acceptLocalVar.ToArray());
-                    if (acceptHeaderValueLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptHeaderValueLocalVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("DELETE");
 
@@ -418,12 +415,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    List<string> acceptLocalVar = new List<string>();
-                    acceptLocalVar.Add("application/json");
-
-                    string acceptHeaderValueLocalVar = ClientUtils.SelectHeaderAccept(acceptLocalVar.ToArray());
-                    if (acceptHeaderValueLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptHeaderValueLocalVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 
@@ -687,12 +681,9 @@ namespace MediaMTX.API.Api
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
 
-                    List<string> acceptLocalVar = new List<string>();
-                    acceptLocalVar.Add("application/json");
-
-                    string acceptHeaderValueLocalVar = ClientUtils.SelectHeaderAccept(acceptLocalVar.ToArray());
-                    if (acceptHeaderValueLocalVar != null)
-                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptHeaderValueLocalVar));
+                    string acceptLocalVar = ClientUtils.SelectHeaderAccept(new string[] { "application/json" });
+                    if (acceptLocalVar != null)
+                        httpRequestMessageLocalVar.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(acceptLocalVar));
 
                     httpRequestMessageLocalVar.Method = new HttpMethod("GET");
 

@@ -133,7 +133,7 @@ namespace MediaMTX.API.Model
         {
             var stringValue = reader.GetString();
 
-            var result = stringValue == null ? (AlwaysAvailableTrackCodec?)null : AlwaysAvailableTrackCodecValueConverter.FromStringOrDefault(stringValue);
+            var result = stringValue == null ? null : AlwaysAvailableTrackCodecValueConverter.FromStringOrDefault(stringValue);
 
             if (result != null)
                 return result.Value;
@@ -170,7 +170,7 @@ namespace MediaMTX.API.Model
         {
             var stringValue = reader.GetString();
 
-            var result = stringValue == null ? (AlwaysAvailableTrackCodec?)null : AlwaysAvailableTrackCodecValueConverter.FromStringOrDefault(stringValue);
+            var result = stringValue == null ? null : AlwaysAvailableTrackCodecValueConverter.FromStringOrDefault(stringValue);
 
             if (result != null)
                 return result.Value;

@@ -115,7 +115,7 @@ namespace MediaMTX.API.Model
         {
             var stringValue = reader.GetString();
 
-            var result = stringValue == null ? (AuthAction?)null : AuthActionValueConverter.FromStringOrDefault(stringValue);
+            var result = stringValue == null ? null : AuthActionValueConverter.FromStringOrDefault(stringValue);
 
             if (result != null)
                 return result.Value;
@@ -152,7 +152,7 @@ namespace MediaMTX.API.Model
         {
             var stringValue = reader.GetString();
 
-            var result = stringValue == null ? (AuthAction?)null : AuthActionValueConverter.FromStringOrDefault(stringValue);
+            var result = stringValue == null ? null : AuthActionValueConverter.FromStringOrDefault(stringValue);
 
             if (result != null)
                 return result.Value;

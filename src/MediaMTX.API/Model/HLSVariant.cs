@@ -141,7 +141,7 @@ namespace MediaMTX.API.Model
             string rawValue = reader.GetString();
             HLSVariant? result = rawValue == null ? null : HLSVariantValueConverter.FromStringOrDefault(rawValue);
             if (result != null)
-                return (HLSVariant)result;
+                return result;
 
             throw new JsonException();
         }

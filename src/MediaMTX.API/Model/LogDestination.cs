@@ -145,7 +145,7 @@ namespace MediaMTX.API.Model
             string rawValue = reader.GetString();
             LogDestination? result = rawValue == null ? null : LogDestinationValueConverter.FromStringOrDefault(rawValue);
             if (result != null)
-                return (LogDestination)result;
+                return result;
 
             throw new JsonException();
         }

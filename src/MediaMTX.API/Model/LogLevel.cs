@@ -154,7 +154,7 @@ namespace MediaMTX.API.Model
             string rawValue = reader.GetString();
             LogLevel? result = rawValue == null ? null : LogLevelValueConverter.FromStringOrDefault(rawValue);
             if (result != null)
-                return (LogLevel)result;
+                return result;
 
             throw new JsonException();
         }

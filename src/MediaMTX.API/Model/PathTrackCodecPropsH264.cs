@@ -42,7 +42,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets Height
         /// </summary>
         [JsonPropertyName("height")]
-        public long? Height { get { return (long?)HeightOption; } set { HeightOption = new Option<long?>(value); } }
+        public long? Height { get { return HeightOption; } set { HeightOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of Level
@@ -55,7 +55,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets Level
         /// </summary>
         [JsonPropertyName("level")]
-        public string Level { get { return (string)LevelOption; } set { LevelOption = new Option<string>(value); } }
+        public string Level { get { return LevelOption; } set { LevelOption = new Option<string>(value); } }
 
         /// <summary>
         /// Used to track the state of Profile
@@ -68,7 +68,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets Profile
         /// </summary>
         [JsonPropertyName("profile")]
-        public string Profile { get { return (string)ProfileOption; } set { ProfileOption = new Option<string>(value); } }
+        public string Profile { get { return ProfileOption; } set { ProfileOption = new Option<string>(value); } }
 
         /// <summary>
         /// Used to track the state of Width
@@ -81,7 +81,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets Width
         /// </summary>
         [JsonPropertyName("width")]
-        public long? Width { get { return (long?)WidthOption; } set { WidthOption = new Option<long?>(value); } }
+        public long? Width { get { return WidthOption; } set { WidthOption = new Option<long?>(value); } }
 
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets BitDepth
         /// </summary>
         [JsonPropertyName("bitDepth")]
-        public long? BitDepth { get { return (long?)BitDepthOption; } set { BitDepthOption = new Option<long?>(value); } }
+        public long? BitDepth { get { return BitDepthOption; } set { BitDepthOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of ChannelCount
@@ -53,7 +53,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets ChannelCount
         /// </summary>
         [JsonPropertyName("channelCount")]
-        public long? ChannelCount { get { return (long?)ChannelCountOption; } set { ChannelCountOption = new Option<long?>(value); } }
+        public long? ChannelCount { get { return ChannelCountOption; } set { ChannelCountOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of SampleRate
@@ -66,7 +66,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets SampleRate
         /// </summary>
         [JsonPropertyName("sampleRate")]
-        public long? SampleRate { get { return (long?)SampleRateOption; } set { SampleRateOption = new Option<long?>(value); } }
+        public long? SampleRate { get { return SampleRateOption; } set { SampleRateOption = new Option<long?>(value); } }
 
 
         /// <summary>

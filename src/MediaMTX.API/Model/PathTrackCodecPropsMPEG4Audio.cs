@@ -38,7 +38,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets ChannelCount
         /// </summary>
         [JsonPropertyName("channelCount")]
-        public long? ChannelCount { get { return (long?)ChannelCountOption; } set { ChannelCountOption = new Option<long?>(value); } }
+        public long? ChannelCount { get { return ChannelCountOption; } set { ChannelCountOption = new Option<long?>(value); } }
 
         /// <summary>
         /// Used to track the state of SampleRate
@@ -51,7 +51,7 @@ namespace MediaMTX.API.Model
         /// Gets or Sets SampleRate
         /// </summary>
         [JsonPropertyName("sampleRate")]
-        public long? SampleRate { get { return (long?)SampleRateOption; } set { SampleRateOption = new Option<long?>(value); } }
+        public long? SampleRate { get { return SampleRateOption; } set { SampleRateOption = new Option<long?>(value); } }
 
 
         /// <summary>

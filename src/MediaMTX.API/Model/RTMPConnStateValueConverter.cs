@@ -88,7 +88,7 @@ namespace MediaMTX.API.Model
         {
             var stringValue = reader.GetString();
 
-            var result = stringValue == null ? (RTMPConnState?)null : RTMPConnStateValueConverter.FromStringOrDefault(stringValue);
+            var result = stringValue == null ? null : RTMPConnStateValueConverter.FromStringOrDefault(stringValue);
 
             if (result != null)
                 return result.Value;
@@ -125,7 +125,7 @@ namespace MediaMTX.API.Model
         {
             var stringValue = reader.GetString();
 
-            var result = stringValue == null ? (RTMPConnState?)null : RTMPConnStateValueConverter.FromStringOrDefault(stringValue);
+            var result = stringValue == null ? null : RTMPConnStateValueConverter.FromStringOrDefault(stringValue);
 
             if (result != null)
                 return result.Value;

@@ -125,7 +125,7 @@ namespace MediaMTX.API.Model
             var value = reader.GetString();
             var converted = value == null ? default(SRTConnState?) : SRTConnStateValueConverter.FromStringOrDefault(value);
             if (converted != null)
-                return (SRTConnState?)converted;
+                return converted;
 
             throw new JsonException();
         }

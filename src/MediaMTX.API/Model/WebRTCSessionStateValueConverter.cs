@@ -79,7 +79,7 @@ namespace MediaMTX.API.Model
         {
             var stringValue = reader.GetString();
 
-            var result = stringValue == null ? (WebRTCSessionState?)null : WebRTCSessionStateValueConverter.FromStringOrDefault(stringValue);
+            var result = stringValue == null ? null : WebRTCSessionStateValueConverter.FromStringOrDefault(stringValue);
 
             if (result != null)
                 return result.Value;
@@ -116,7 +116,7 @@ namespace MediaMTX.API.Model
         {
             var stringValue = reader.GetString();
 
-            var result = stringValue == null ? (WebRTCSessionState?)null : WebRTCSessionStateValueConverter.FromStringOrDefault(stringValue);
+            var result = stringValue == null ? null : WebRTCSessionStateValueConverter.FromStringOrDefault(stringValue);
 
             if (result != null)
                 return result.Value;
