@@ -116,6 +116,7 @@ namespace MediaMTX.API.Tests
             Assert.Equal(new PathTrackCodec?[] { PathTrackCodec.H264, PathTrackCodec.MPEG4Audio }, live.Tracks2.Select(t => t.Codec));
             Assert.Equal(5, live.Readers.Count);
             Assert.Equal(PathReaderType.WebRTCSession, live.Readers[3].Type);
+            Assert.Equal((2202009600L, 4404019200L), (live.BytesReceived, live.BytesSent));
         }
 
         [Fact]
@@ -141,6 +142,7 @@ namespace MediaMTX.API.Tests
             RTSPConnList conns = Ok(await rtsp.RtspConnsListAsync());
             Assert.Equal(2, conns.ItemCount);
             Assert.Equal("192.168.1.50:40200", Ok(await rtsp.RtspConnsGetAsync(conns.Items[1].Id.ToString())).RemoteAddr);
+            Assert.Equal(3670016000L, conns.Items[1].BytesSent);
             RTSPSessionList sessions = Ok(await rtsp.RtspSessionsListAsync());
             RTSPSession session = Ok(await rtsp.RtspSessionsGetAsync(sessions.Items[1].Id.ToString()));
             Assert.Equal(RTSPSessionState.Read, session.State);
@@ -165,14 +167,14 @@ namespace MediaMTX.API.Tests
             RTMPConnList conns = Ok(await rtmp.RtmpConnsListAsync());
             Assert.Equal(2, conns.ItemCount);
             RTMPConn conn = Ok(await rtmp.RtmpConnectionsGetAsync(conns.Items[0].Id.ToString()));
-            Assert.Equal((RTMPConnState.Publish, "live"), (conn.State, conn.Path));
+            Assert.Equal((RTMPConnState.Publish, "live", 2516582400L), (conn.State, conn.Path, conn.BytesReceived));
             Ok(await rtmp.RtmpConnsKickAsync(conn.Id.ToString()));
             Assert.Equal(new[] { conns.Items[1].Id }, Ok(await rtmp.RtmpConnsListAsync()).Items.Select(c => c.Id));
 
             RTMPConnList secureConns = Ok(await rtmp.RtmpsConnsListAsync());
             Assert.Equal(2, secureConns.ItemCount);
             RTMPConn secureConn = Ok(await rtmp.RtmpsConnectionsGetAsync(secureConns.Items[1].Id.ToString()));
-            Assert.Equal((RTMPConnState.Read, "cam1"), (secureConn.State, secureConn.Path));
+            Assert.Equal((RTMPConnState.Read, "cam1", 3145728000L), (secureConn.State, secureConn.Path, secureConn.BytesSent));
             Ok(await rtmp.RtmpsConnsKickAsync(secureConn.Id.ToString()));
             Assert.Equal(new[] { secureConns.Items[0].Id }, Ok(await rtmp.RtmpsConnsListAsync()).Items.Select(c => c.Id));
         }
@@ -184,7 +186,7 @@ namespace MediaMTX.API.Tests
             SRTConnList conns = Ok(await srt.SrtConnsListAsync());
             Assert.Equal(2, conns.ItemCount);
             SRTConn conn = Ok(await srt.SrtConnsGetAsync(conns.Items[1].Id.ToString()));
-            Assert.Equal((SRTConnState.Read, "live"), (conn.State, conn.Path));
+            Assert.Equal((SRTConnState.Read, "live", 2500400000L), (conn.State, conn.Path, conn.BytesSent));
             Ok(await srt.SrtConnsKickAsync(conn.Id.ToString()));
             Assert.Equal(new[] { conns.Items[0].Id }, Ok(await srt.SrtConnsListAsync()).Items.Select(c => c.Id));
         }
